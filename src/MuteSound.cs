@@ -18,7 +18,9 @@ public class MuteSound : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		imagem = GetComponent<Image>();
-		PlayerPrefs.GetInt("mute", 1);
+		// Takes the flag from the stored one, read as Update reads it, so the first click flips
+		// what is shown.
+		mute = PlayerPrefs.GetInt("mute") == 1;
 	}
 	
 	// Update is called once per frame
@@ -47,7 +49,8 @@ public class MuteSound : MonoBehaviour {
 
 	public void Mute()
 	{
-		// Flips the in-memory flag and persists it as 1 or 0 for Update to pick up.
+		// Flips the flag that Start took from the stored one and persists it as 1 or 0 for Update
+		// to pick up.
 		mute = !mute;
 
 		if(mute)
