@@ -11,7 +11,7 @@ public class ShakeOnTrigger : MonoBehaviour
         _shakeInstance = CameraShaker.Instance.StartShake(2, 15, 2);
         // An instant fade-out means the shake exists but stays silent until the Player enters.
         _shakeInstance.StartFadeOut(0);
-        _shakeInstance.DeleteOnInactive = true;
+        _shakeInstance.DeleteOnInactive = false;
     }
 
     void OnTriggerEnter(Collider c)
