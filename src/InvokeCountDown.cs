@@ -8,7 +8,7 @@ public class InvokeCountDown : MonoBehaviour
 {
 
     private float ResetTimer;
-    private float EndEndGamer;
+    private float EndEndGamer = 60;
 
     public Text ResetTimerText;
     public Text EndEndGamerText;
@@ -46,8 +46,11 @@ public class InvokeCountDown : MonoBehaviour
     void EndGame()
     {
         
-        // There is no floor or reset, so this value keeps decreasing by one each second.
-        EndEndGamer--;
+        // Counts the round down from 60 and stops at 0, as SwapFacesManager1 does.
+        if (EndEndGamer > 0)
+        {
+            EndEndGamer--;
+        }
 
     }
 }
