@@ -56,12 +56,12 @@ public class ShareAndRate : MonoBehaviour
 
     public void OniOSTextSharingClick()
     {
-    
+        Application.OpenURL("mailto:?subject=" + System.Uri.EscapeDataString(subject) + "&body=" + System.Uri.EscapeDataString(body));
     }
 	
 	public void RateUs()
 	{
-	
+		Application.OpenURL("market://details?id=" + Application.identifier);
 	}
 
 }
