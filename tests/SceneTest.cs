@@ -28,7 +28,7 @@ public abstract class SceneTest
 
     /// <summary>
     /// Adds T on a new object and fills its empty public fields as the scene would: with a new
-    /// object, component, sprite, clip or mixer named after the field.
+    /// object (hidden until code shows it), component, sprite, clip or mixer named after the field.
     /// </summary>
     protected static T Place<T>() where T : Component
     {
@@ -40,10 +40,11 @@ public abstract class SceneTest
             {
                 continue;
             }
-            object value = type == typeof(GameObject) ? new GameObject(field.Name)
-                : type == typeof(Transform) ? new GameObject(field.Name).transform
-                : typeof(Component).IsAssignableFrom(type)
-                    ? typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(new GameObject(field.Name), null)
+            GameObject holder = new GameObject(field.Name);
+            holder.SetActive(type != typeof(GameObject));
+            object value = type == typeof(GameObject) ? holder
+                : type == typeof(Transform) ? holder.transform
+                : typeof(Component).IsAssignableFrom(type) ? typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(holder, null)
                 : Activator.CreateInstance(type);
             ((UnityEngine.Object)value).name = field.Name;
             field.SetValue(component, value);

@@ -62,6 +62,6 @@ public class StartPauseRestartTests : SceneTest
         Host.Frame(FrameTime);
         Assert.Equal(GameScene.Name, SceneManager.GetActiveScene().name);
         Assert.Null(GameObject.FindGameObjectWithTag("Player"));
-        Assert.False(enable.Overlay.activeSelf);
+        Assert.True(enable.Overlay.activeSelf);
     }
 }

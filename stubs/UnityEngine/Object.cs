@@ -214,6 +214,11 @@ namespace UnityEngine
             }
         }
 
+        public Transform GetChild(int index)
+        {
+            return children[index];
+        }
+
         public Vector3 TransformPoint(Vector3 point)
         {
             return position + Vector3.Scale(lossyScale, point);
