@@ -62,9 +62,8 @@ public class SettingsTests : SceneTest
             share.OniOSTextSharingClick();
             Assert.Equal("mailto:?subject=" + Uri.EscapeDataString(sent[2].Substring(38)) + "&body=" + Uri.EscapeDataString(sent[3].Substring(35)), Application.openedURL);
         }
-        Application.identifier = "com.example.faces";
         Place<ShareAndRate>().RateUs();
-        Assert.Equal("market://details?id=com.example.faces", Application.openedURL);
+        Assert.Equal("market://details?id=" + Application.identifier, Application.openedURL);
     }
 
     [Fact]
