@@ -54,13 +54,15 @@ public class SettingsTests : SceneTest
             Assert.Equal("startActivity", started.method);
             AndroidJavaObject chooser = (AndroidJavaObject)started.args[0];
             Assert.Equal("Share Via", chooser.args[1]);
-            string[] sent = ((AndroidJavaObject)chooser.args[0]).calls.Select(call => call.method + " " + string.Join(" ", call.args)).ToArray();
-            Assert.Equal(new[] { "setAction android.intent.action.SEND", "setType text/plain" }, sent.Take(2));
-            Assert.StartsWith("putExtra android.intent.extra.SUBJECT " + subject, sent[2]);
-            Assert.StartsWith("putExtra android.intent.extra.TEXT https://play.google.com/store/apps/developer?id=", sent[3]);
+            var sent = ((AndroidJavaObject)chooser.args[0]).calls;
+            Assert.Equal(new[] { "setAction android.intent.action.SEND", "setType text/plain", "putExtra android.intent.extra.SUBJECT", "putExtra android.intent.extra.TEXT" },
+                sent.Select(call => call.method + " " + call.args[0]));
+            string sharedSubject = (string)sent[2].args[1], link = (string)sent[3].args[1];
+            Assert.StartsWith(subject, sharedSubject);
+            Assert.StartsWith("https://play.google.com/store/apps/developer?id=", link);
 
             share.OniOSTextSharingClick();
-            Assert.Equal("mailto:?subject=" + Uri.EscapeDataString(sent[2].Substring(38)) + "&body=" + Uri.EscapeDataString(sent[3].Substring(35)), Application.openedURL);
+            Assert.Equal("mailto:?subject=" + Uri.EscapeDataString(sharedSubject) + "&body=" + Uri.EscapeDataString(link), Application.openedURL);
         }
         Place<ShareAndRate>().RateUs();
         Assert.Equal("market://details?id=" + Application.identifier, Application.openedURL);
