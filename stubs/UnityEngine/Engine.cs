@@ -131,7 +131,7 @@ namespace UnityEngine
         }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
-        public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+        internal float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -282,7 +282,7 @@ namespace UnityEngine
             { "EXTRA_TEXT", "android.intent.extra.TEXT" },
         };
 
-        public readonly string className;
+        readonly string className;
         public readonly object[] args;
         public readonly List<(string method, object[] args)> calls = new List<(string method, object[] args)>();
 
