@@ -32,14 +32,7 @@ public class RestartLevel : MonoBehaviour
         {
             RestartButton.gameObject.SetActive(false);
         }
-        
-    }
 
-    void FixedUpdate()
-    {   
-
-        // Key-down is true for a single rendered frame, so checking it in FixedUpdate can miss
-        // presses on frames without a physics step.
         if (Input.GetKeyDown(KeyCode.R))
         {
             //This starts an event that loads in a new scene

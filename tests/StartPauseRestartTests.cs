@@ -1,5 +1,6 @@
 // Job 2: start, pause and restart (StartGameOverlay, PauseMenu, EnableOverlay, RestartLevel) in
 // "Scene 2 - Game" as the example builds it.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -52,11 +53,16 @@ public class StartPauseRestartTests : SceneTest
     }
 
     [Fact]
-    public void RKeyReloadsTheGameAndEnableOverlayEscapeTogglesItsOverlay()
+    public void RKeyReloadsTheEndedGameWithTimeFrozenAndEnableOverlayEscapeTogglesItsOverlay()
     {
         GameScene scene = new GameScene();
         EnableOverlay enable = Place<EnableOverlay>();
         Host.Frame(FrameTime);
+        foreach (int wrong in Enumerable.Range(0, 9).Where(i => scene.images[i].sprite == scene.round.Face1).Take(3))
+        {
+            scene.cells[wrong].Click();
+        }
+        Assert.Equal(0, Time.timeScale);
         Host.Press(KeyCode.R);
         Host.Press(KeyCode.Escape);
         Host.Frame(FrameTime);
