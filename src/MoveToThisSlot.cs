@@ -61,7 +61,7 @@ public class MoveToThisSlot : MonoBehaviour
 void Start() {
 }
 
-  void FixedUpdate() {
+  void Update() {
         // The arrow keys map to the four basic slots: up to Obj2, left to Obj1, down to Obj4,
         // right to Obj3.
         if (Input.GetKeyDown (KeyCode.UpArrow))

@@ -511,13 +511,13 @@ public class SwapFacesManager1 : MonoBehaviour
         imagem9.gameObject.GetComponent<Button>().interactable = false;
     }
     /// <summary>
-    /// The timer drops before the label is set, so over each 3-second cycle the label reads 2, 1,
-    /// 0. It then wraps back to 3 without ever showing 3.
+    /// The label is set before the timer drops, so over each 3-second cycle it reads 3, 2, 1, the
+    /// seconds left until the next shuffle.
     /// </summary>
     private void RefreshPos()
     {
-        ResetTimer--;
         ResetTimerText.text = ResetTimer.ToString("F0");
+        ResetTimer--;
 
         if (ResetTimer <= 0)
         {

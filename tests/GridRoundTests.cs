@@ -82,11 +82,11 @@ public class GridRoundTests : SceneTest
         GameScene scene = new GameScene();
         SwapFacesManager1 round = scene.round;
         Host.Frame(FrameTime);
-        Assert.Equal(("2", "59"), (round.ResetTimerText.text, round.EndEndGamerText.text));
+        Assert.Equal(("3", "59"), (round.ResetTimerText.text, round.EndEndGamerText.text));
         Run(1);
-        Assert.Equal(("1", "58"), (round.ResetTimerText.text, round.EndEndGamerText.text));
+        Assert.Equal(("2", "58"), (round.ResetTimerText.text, round.EndEndGamerText.text));
         Run(2);
-        Assert.Equal(("2", "56"), (round.ResetTimerText.text, round.EndEndGamerText.text));
+        Assert.Equal(("3", "56"), (round.ResetTimerText.text, round.EndEndGamerText.text));
 
         scene.cells[Array.FindIndex(scene.images, image => image.sprite == round.Face2)].Click();
         Run(55.9f);

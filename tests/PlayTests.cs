@@ -30,7 +30,10 @@ public class PlayTests : SceneTest
             slot();
             Assert.Equal(at.position, player.position);
         }
-        Host.Frame(FrameTime);
+        // A frame shorter than the fixed step runs no FixedUpdate; the key still counts.
+        Host.Press(KeyCode.UpArrow);
+        Host.Frame(0.01f);
+        Assert.Equal(slots.Obj2.position, player.position);
         foreach ((KeyCode key, Transform at) in new[] {
             (KeyCode.UpArrow, slots.Obj2), (KeyCode.LeftArrow, slots.Obj1), (KeyCode.DownArrow, slots.Obj4), (KeyCode.RightArrow, slots.Obj3),
             (KeyCode.Keypad7, slots.AdvObj1), (KeyCode.Keypad8, slots.AdvObj2), (KeyCode.Keypad9, slots.AdvObj3),
