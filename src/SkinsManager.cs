@@ -590,7 +590,7 @@ public class SkinsManager : MonoBehaviour {
 		// are independent ifs, but the ids are distinct, so at most one matches. An id outside
 		// 1-8, 11-18 and 31-38 spawns nothing and leaves MySkin null.
 		if (PlayerPrefs.GetInt("skin", 2)  == 1){
-			MySkin = Instantiate(Skin1) as GameObject;
+			MySkin = Instantiate(Skin1);
 			// Setting transform.parent keeps the world position, so the next two lines reset the
 			// local offset and scale. This makes the skin sit exactly on this object. Example: a
 			// parent at (5,0,0) puts the skin at world (5,0,0) with local scale 1.
@@ -602,49 +602,49 @@ public class SkinsManager : MonoBehaviour {
 		}
 		
 		if (PlayerPrefs.GetInt("skin", 2)  == 2){
-			MySkin = Instantiate(Skin2) as GameObject;
+			MySkin = Instantiate(Skin2);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2)  == 3){
-			MySkin = Instantiate(Skin3) as GameObject;
+			MySkin = Instantiate(Skin3);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2)  == 4){
-			MySkin = Instantiate(Skin4) as GameObject;
+			MySkin = Instantiate(Skin4);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2)  == 5){
-			MySkin = Instantiate(Skin5) as GameObject;
+			MySkin = Instantiate(Skin5);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2)  == 6){
-			MySkin = Instantiate(Skin6) as GameObject;
+			MySkin = Instantiate(Skin6);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2)  == 7){
-			MySkin = Instantiate(Skin7) as GameObject;
+			MySkin = Instantiate(Skin7);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 8){
-			MySkin = Instantiate(Skin8) as GameObject;
+			MySkin = Instantiate(Skin8);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
@@ -653,21 +653,21 @@ public class SkinsManager : MonoBehaviour {
 
 
 		if (PlayerPrefs.GetInt("skin", 2) == 11){
-			MySkin = Instantiate(Skin11) as GameObject;
+			MySkin = Instantiate(Skin11);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 12){
-			MySkin = Instantiate(Skin12) as GameObject;
+			MySkin = Instantiate(Skin12);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 13){
-			MySkin = Instantiate(Skin13) as GameObject;
+			MySkin = Instantiate(Skin13);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
@@ -676,35 +676,35 @@ public class SkinsManager : MonoBehaviour {
 
 
 		if (PlayerPrefs.GetInt("skin", 2) == 14){
-			MySkin = Instantiate(Skin14) as GameObject;
+			MySkin = Instantiate(Skin14);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 		
 		if (PlayerPrefs.GetInt("skin", 2) == 15){
-			MySkin = Instantiate(Skin15) as GameObject;
+			MySkin = Instantiate(Skin15);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 16){
-			MySkin = Instantiate(Skin16) as GameObject;
+			MySkin = Instantiate(Skin16);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 17){
-			MySkin = Instantiate(Skin17) as GameObject;
+			MySkin = Instantiate(Skin17);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 18){
-			MySkin = Instantiate(Skin18) as GameObject;
+			MySkin = Instantiate(Skin18);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
@@ -714,56 +714,56 @@ public class SkinsManager : MonoBehaviour {
 		// Id 31 maps to CSkin1. In general, id 30+k maps to CSkin<k>, which matches the ids
 		// written by the _CSkin methods.
 		if (PlayerPrefs.GetInt("skin", 2) == 31){
-			MySkin = Instantiate(CSkin1) as GameObject;
+			MySkin = Instantiate(CSkin1);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 32){
-			MySkin = Instantiate(CSkin2) as GameObject;
+			MySkin = Instantiate(CSkin2);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 33){
-			MySkin = Instantiate(CSkin3) as GameObject;
+			MySkin = Instantiate(CSkin3);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 34){
-			MySkin = Instantiate(CSkin4) as GameObject;
+			MySkin = Instantiate(CSkin4);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 35){
-			MySkin = Instantiate(CSkin5) as GameObject;
+			MySkin = Instantiate(CSkin5);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 36){
-			MySkin = Instantiate(CSkin6) as GameObject;
+			MySkin = Instantiate(CSkin6);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 37){
-			MySkin = Instantiate(CSkin7) as GameObject;
+			MySkin = Instantiate(CSkin7);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
 		}
 
 		if (PlayerPrefs.GetInt("skin", 2) == 38){
-			MySkin = Instantiate(CSkin8) as GameObject;
+			MySkin = Instantiate(CSkin8);
 			MySkin.transform.parent = Proj.transform;
 			MySkin.transform.localPosition = new Vector3(0, 0, 0);
 			MySkin.transform.localScale =  new Vector3(1, 1, 1);
