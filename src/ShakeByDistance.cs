@@ -13,8 +13,7 @@ public class ShakeByDistance : MonoBehaviour
 
     void Update()
     {
-        var distance = 0.0f;
-        distance = Vector3.Distance(Player.transform.position, transform.position);
+        var distance = Vector3.Distance(Player.transform.position, transform.position);
         // The shake is full at the object's position and fades linearly to none at Distance. For
         // example, 5 away with Distance 10 gives 0.5.
         _shakeInstance.ScaleMagnitude = 1 - Mathf.Clamp01(distance / Distance);
