@@ -8,7 +8,7 @@ public class InvokeCountDown : MonoBehaviour
 {
 
     private float ResetTimer;
-    private float EndEndGamer = 60;
+    private float RoundTimer = 60;
 
     public Text ResetTimerText;
     public Text EndEndGamerText;
@@ -26,7 +26,7 @@ public class InvokeCountDown : MonoBehaviour
     void Update()
     {
            ResetTimerText.text = ResetTimer.ToString("F0");
-           EndEndGamerText.text = EndEndGamer.ToString("F0");
+           EndEndGamerText.text = RoundTimer.ToString("F0");
     }
 
     void RefreshPos()
@@ -47,9 +47,9 @@ public class InvokeCountDown : MonoBehaviour
     {
         
         // Counts the round down from 60 and stops at 0, as SwapFacesManager1 does.
-        if (EndEndGamer > 0)
+        if (RoundTimer > 0)
         {
-            EndEndGamer--;
+            RoundTimer--;
         }
 
     }

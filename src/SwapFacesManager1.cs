@@ -66,7 +66,7 @@ public class SwapFacesManager1 : MonoBehaviour
     /// <summary>
     /// Round length in seconds, ticked down once per second by EndGame.
     /// </summary>
-    private float EndEndGamer = 60;
+    private float RoundTimer = 60;
     public Text ResetTimerText;
     public Text EndEndGamerText;
 
@@ -531,13 +531,13 @@ public class SwapFacesManager1 : MonoBehaviour
     /// </summary>
     private void EndGame()
     {
-        if (EndEndGamer > 0)
+        if (RoundTimer > 0)
         {
-            EndEndGamer--;
+            RoundTimer--;
         }
-        EndEndGamerText.text = EndEndGamer.ToString("F0");
+        EndEndGamerText.text = RoundTimer.ToString("F0");
 
-        if (EndEndGamer <= 0)
+        if (RoundTimer <= 0)
         {
             Player.SetActive(false);
             if (count > highScore)
