@@ -1,4 +1,4 @@
-// Job 1: the grid round (SwapFacesManager1), played through the cells' buttons as a player taps them.
+// The grid round (SwapFacesManager1), played through the cells' buttons as a player taps them.
 using System;
 using System.Linq;
 using UnityEngine;

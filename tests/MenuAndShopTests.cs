@@ -1,4 +1,4 @@
-// Jobs 3 to 6: scenes and exit, coins, the skin shop and the owned skins shown.
+// Scenes and exit, coins, the skin shop and the owned skins shown.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -1,4 +1,4 @@
-// Jobs 7 to 11: slots, movers, the obstacle, camera shakes and countdowns.
+// Slots, movers, the obstacle, camera shakes and countdowns.
 using System;
 using EZCameraShake;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 12 to 16: mute, player name, share and rate, the FPS overlay and objects kept across scenes.
+// Mute, player name, share and rate, the FPS overlay and objects kept across scenes.
 using System;
 using System.Linq;
 using UnityEngine;

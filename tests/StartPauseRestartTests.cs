@@ -1,4 +1,4 @@
-// Job 2: start, pause and restart (StartGameOverlay, PauseMenu, EnableOverlay, RestartLevel) in
+// Start, pause and restart (StartGameOverlay, PauseMenu, EnableOverlay, RestartLevel) in
 // "Scene 2 - Game" as the example builds it.
 using System.Linq;
 using UnityEngine;
